@@ -53,9 +53,12 @@ namespace SchemaLevelTranslator
             filenames.Add("S_Verkehr.xsd");
             filenames.Add("S_Vermessungspunkt.xsd");
 
+            string folder_in = args.Length > 0 ? args[0] : @"E:\dev\OkstraI18N\SchemaGerman\";
+            string folder_out = args.Length > 1 ? args[1] : @"E:\dev\OkstraI18N\SchemaEnglish\";
+
             foreach (string filename in filenames)
             {
-                string filename_in = @"E:\dev\OkstraI18N\SchemaGerman\" + filename;
+                string filename_in = Path.Combine(folder_in, filename);
 
                 Console.WriteLine("Reading " + filename_in);
 
@@ -98,7 +101,7 @@ namespace SchemaLevelTranslator
                 filenameSubstitutions.Add(new TranslationSubstring("S_Verkehr.xsd", "S_Traffic.xsd"));
                 filenameSubstitutions.Add(new TranslationSubstring("S_Vermessungspunkt.xsd", "S_Triangulation_Station.xsd"));
                 filenameSubstitutions.Add(new TranslationSubstring("Schluesseltabellen.xsd", "Key_Tables.xsd"));
-                string filename_out = TranslationSubstring.Apply(filenameSubstitutions, @"E:\dev\OkstraI18N\SchemaEnglish\" + filename);
+                string filename_out = TranslationSubstring.Apply(filenameSubstitutions, Path.Combine(folder_out, filename));
                 List<TranslationSubstring> okstraTranslationSubstrings = TranslationSubstring.getOkstraTranslationSubstrings();
 
                 StreamWriter writer = new StreamWriter(filename_out);
