@@ -45,17 +45,32 @@ namespace OkstraI18NTranslation
 
         /// <summary>
         /// Takes a string variable and replaces all hard-coded German substrings with English ones.
+        /// Text that an earlier substring has already translated is not replaced again.
         /// </summary>
         /// <param name="TranslationSubstrings">List containing substrings that should be replaced.</param>
         /// <param name="to">String variable that should be translated.</param>
         /// <returns>Resulting translated string.</returns>
         public static string Apply(List<TranslationSubstring> TranslationSubstrings, string to)
         {
+            List<bool> translated = new List<bool>(new bool[to.Length]);
             foreach (var translationSubstring in TranslationSubstrings)
             {
                 if (to.Contains(translationSubstring.GermanSubstring))
                 {
-                    to = to.Replace(translationSubstring.GermanSubstring, translationSubstring.EnglishSubstring);
+                    ArgumentException.ThrowIfNullOrEmpty(translationSubstring.GermanSubstring);
+                    int length = translationSubstring.GermanSubstring.Length;
+                    int index = to.IndexOf(translationSubstring.GermanSubstring, StringComparison.Ordinal);
+                    while (index >= 0)
+                    {
+                        if (!translated.GetRange(index, length).Contains(true))
+                        {
+                            to = to.Remove(index, length).Insert(index, translationSubstring.EnglishSubstring);
+                            translated.RemoveRange(index, length);
+                            translated.InsertRange(index, Enumerable.Repeat(true, translationSubstring.EnglishSubstring.Length));
+                            index += translationSubstring.EnglishSubstring.Length - 1;
+                        }
+                        index = to.IndexOf(translationSubstring.GermanSubstring, index + 1, StringComparison.Ordinal);
+                    }
                 }
             }
             return to;
@@ -99,7 +114,7 @@ namespace OkstraI18NTranslation
             translationSubstrings.Add(new TranslationSubstring("Strassenkategorie_RAS_N_RIN", "Road_Class_RAS_N_RIN"));
             translationSubstrings.Add(new TranslationSubstring("Art_des_betroffenen_Objekts", "Type_Of_Involved_Object"));
             translationSubstrings.Add(new TranslationSubstring("<simpleType name=\"Groesse\">", "<simpleType name=\"Size\">"));
-            translationSubstrings.Add(new TranslationSubstring("type=\"okstra-typen:Groesse\"", "type=\"okstra-typen:Size\""));
+            translationSubstrings.Add(new TranslationSubstring("type=\"okstra-typen:Groesse\"", "type=\"okstra-types:Size\""));
             translationSubstrings.Add(new TranslationSubstring("beginnt_bei_Achshauptpunkt", "Starts_At_Alignment_Master_Point"));
             translationSubstrings.Add(new TranslationSubstring("Anfangsstation_rechnerisch", "Start_Station_Computed"));
             translationSubstrings.Add(new TranslationSubstring("allgemeines_Flaechenobjekt", "General_Area_Object"));

@@ -14,7 +14,7 @@ namespace OkstraI18N.Tests
             substrings.Add(new TranslationSubstring("Kataster", "Land_Register"));
             substrings.Add(new TranslationSubstring("Land", "State"));
 
-            Assert.Equal("State_Register, State_Register", TranslationSubstring.Apply(substrings, "Kataster, Kataster"));
+            Assert.Equal("Land_Register, State, Land_Register", TranslationSubstring.Apply(substrings, "Kataster, Land, Kataster"));
             Assert.Equal("Road_Name", TranslationSubstring.Apply(substrings, "Road_Name"));
         }
 
@@ -29,6 +29,7 @@ namespace OkstraI18N.Tests
             }
             Assert.Equal("Road_Name", TranslationSubstring.Apply(substrings, "Strassenbezeichnung"));
             Assert.Equal("type=\"okstra-types:Size\"", TranslationSubstring.Apply(substrings, "type=\"okstra-typen:Groesse\""));
+            Assert.Equal("Landscape_Planning Tag", TranslationSubstring.Apply(substrings, "Landschaftsplanung Beschriftungsfahne"));
         }
 
         [Fact]
